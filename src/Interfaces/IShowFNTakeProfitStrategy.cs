@@ -1,0 +1,7 @@
+namespace Torvano.Client.Interfaces
+{
+    public interface IShowFNTakeProfitStrategy
+    {
+        bool IsShowFNTakeProfit { get; }
+    }
+}

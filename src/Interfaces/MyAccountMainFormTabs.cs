@@ -1,0 +1,9 @@
+namespace Torvano.Client.Interfaces
+{
+    public enum MyAccountMainFormTabs
+    {
+        Balance,
+        OnlineBalance,
+        BondPayment
+    }
+}
