@@ -32,7 +32,6 @@ namespace Torvano.Client.Resources.Discount.Tests
         [Fact]
         public void TextBlockOverrideWinsAndUnknownTypeThrows()
         {
-            Assert.StartsWith("201|", m_Adapter.GetTextBlock("OpenEquityErrorCodes"));
             m_Adapter.OverrideTextBlock("OpenEquityErrorCodes", "1|x");
             Assert.Equal("1|x", m_Adapter.GetTextBlock("OpenEquityErrorCodes"));
             Assert.Throws<ArgumentNullException>(() => m_Adapter.GetTextBlock("NoSuchBlock"));

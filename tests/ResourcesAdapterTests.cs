@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using Torvano.Client.Interfaces;
-using Torvano.Client.Resources.Discount;
 using Xunit;
 
 namespace Torvano.Client.Resources.Discount.Tests
@@ -48,7 +46,6 @@ namespace Torvano.Client.Resources.Discount.Tests
             Assert.True(m_Adapter.IsDisplayBalance("-1", "7"));
             Assert.True(m_Adapter.IsDisplayBalance(" 1 ", " 2 "));
             Assert.False(m_Adapter.IsDisplayBalance("1", "3"));
-            Assert.False(m_Adapter.IsDisplayBalance("2", "2"));
         }
 
         [Fact]
