@@ -259,7 +259,8 @@ namespace Torvano.Client.Resources.Discount
 
         public Icon GetIcon(string imageName)
         {
-            return new Icon(GetFile(imageName));
+            using (Stream stm = GetFile(imageName))
+                return new Icon(stm);
         }
 
         /// <summary>
@@ -372,8 +373,8 @@ namespace Torvano.Client.Resources.Discount
                 // If no resource has this name, GetFile gives back null and the StreamReader
                 // constructor throws.
                 Stream stm = GetFile("Texts." + type + ".txt");
-                StreamReader sr = new StreamReader(stm);
-                return sr.ReadToEnd();
+                using (StreamReader sr = new StreamReader(stm))
+                    return sr.ReadToEnd();
             }
         }
 
@@ -392,19 +393,21 @@ namespace Torvano.Client.Resources.Discount
                 fileName = "Texts.DiffText.ENG.txt";
 
             Stream stm = GetFile(fileName);
-            StreamReader sr = new StreamReader(stm);
-            while (!sr.EndOfStream)
+            using (StreamReader sr = new StreamReader(stm))
             {
-                string line = sr.ReadLine();
-                // Empty lines and lines starting with "#" are skipped, so the file can hold
-                // comments.
-                if (!(string.IsNullOrEmpty(line) || line.Substring(0,1).Equals("#")))
+                while (!sr.EndOfStream)
                 {
-                    string[] id = line.Split(new string[] { "|" }, StringSplitOptions.RemoveEmptyEntries);
-                    // A matching line with no text after "|" has only one entry after
-                    // RemoveEmptyEntries, so id[1] throws.
-                    if (id[0] == type)
-                        return id[1];
+                    string line = sr.ReadLine();
+                    // Empty lines and lines starting with "#" are skipped, so the file can hold
+                    // comments.
+                    if (!(string.IsNullOrEmpty(line) || line.Substring(0,1).Equals("#")))
+                    {
+                        string[] id = line.Split(new string[] { "|" }, StringSplitOptions.RemoveEmptyEntries);
+                        // A matching line with no text after "|" has only one entry after
+                        // RemoveEmptyEntries, so id[1] throws.
+                        if (id[0] == type)
+                            return id[1];
+                    }
                 }
             }
             // An unknown type gives an empty string, not null.
