@@ -10,7 +10,7 @@ namespace Host
 {
     /// <summary>
     /// Does the trading client's part: loads the Discount edition's adapter and prints what the
-    /// client would read from it, one line a job.
+    /// client would read from it.
     /// </summary>
     public static class Program
     {
